@@ -7,6 +7,7 @@ using NLog;
 using DevExpress.XtraEditors;
 using PosCommons.Moudule;
 using PosCommons.Model;
+using UserModel = PosCommons.Model.UserModel;
 using PosCommons.Database;
 using PosCommons.UI;
 

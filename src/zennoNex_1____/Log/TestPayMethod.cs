@@ -4,15 +4,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using NLog;
 using PosCommons.Model.ProductModel;
-using PosCommons.JsonModel.Response;
 using PosCommons.UI;
 using PosCommons;
-using PosCommons.Util;
-using PosCommons.Resources;
 using PosCommons.CommonMethod;
 using PosCommons.Database;
 using PosCommons.Card;
-using PosCommons.Net;
 using PosCommons.Moudule;
 
 

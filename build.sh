@@ -1,0 +1,50 @@
+#!/usr/bin/env bash
+# 构建与运行：bash build.sh [build|test|run]
+#   build  构建全部（dotnet build 与 gcc），输出到 out/
+#   test   构建后在 Mono 与 Xvfb 下运行全部 xunit 测试
+#   run    构建后启动：SQL Server 替身，然后以 out/ 为工作目录运行 POS 主程序示例
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT=$PWD
+OUT=$ROOT/out
+
+build() {
+  dotnet build "$ROOT/log.slnx" -nologo -v q -m:1
+  mkdir -p "$OUT"
+  for c in "$ROOT"/stubs/native/*.c; do
+    [ -e "$c" ] || continue
+    gcc -shared -fPIC -O2 -o "$OUT/lib$(basename "${c%.c}").so" "$c"
+  done
+}
+
+# 有显示时用当前显示，没有时用 Xvfb
+gui() {
+  if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1024x768x24" "$@"; fi
+}
+
+case "${1:-build}" in
+  build) build ;;
+  test)
+    build
+    cd "$OUT"
+    set +e
+    MONO_IOMAP=all gui mono xunit.console.exe tests.dll -noshadow -parallel none | tee "$OUT/test-output.txt"
+    rc=${PIPESTATUS[0]}
+    set -e
+    summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$OUT/test-output.txt" | tail -n 1 || true)
+    if [ -n "$summary" ]; then
+      total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
+      failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary")
+      errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")
+      skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$summary")
+      echo "$((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
+    fi
+    exit "$rc"
+    ;;
+  run)
+    build
+    cd "$OUT"
+    MONO_IOMAP=all gui mono PosHost.exe
+    ;;
+  *) echo "usage: bash build.sh [build|test|run]"; exit 2 ;;
+esac
