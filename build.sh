@@ -44,6 +44,12 @@ case "${1:-build}" in
   run)
     build
     cd "$OUT"
+    # Windows 目录结构的替身：工作目录下按字面名创建
+    mkdir -p 'D:\BridaVik' 'D:\ZyPos\img\Print'
+    mono SqlServer.exe 14330 pos.db &
+    sql=$!
+    trap 'kill $sql 2>/dev/null' EXIT
+    for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
     MONO_IOMAP=all gui mono PosHost.exe
     ;;
   *) echo "usage: bash build.sh [build|test|run]"; exit 2 ;;

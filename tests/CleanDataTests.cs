@@ -1,0 +1,47 @@
+using System.Linq;
+using PosCommons.UI;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("db")]
+    public class CleanDataTests
+    {
+        private static readonly string[] Tables = { "CHECKOUT_HEADER", "RECEIVE_COMMAND_ITEM", "RECEIVE_HEADER", "DELIVERY_DSTH_ITEM" };
+        private static readonly int[] Ages = { 0, 4, 5, 9, 10, 30 };
+
+        [Theory]
+        [InlineData("S001", 5, 5)]
+        [InlineData("S001", 0, 0)]
+        [InlineData("NO_STORE", 5, 10)]
+        public void CleanRemovesSyncedRowsOlderThanTheStoresSaveDays(string storeId, int posSaveDays, int effectiveDays)
+        {
+            DbServer.Login(storeId);
+            DbServer.Exec("UPDATE PRODUCT_STORE SET POS_SAVE_DAYS = " + posSaveDays + " WHERE PRODUCT_STORE_ID = 'S001'");
+            foreach (string table in Tables)
+            {
+                DbServer.Exec("DELETE FROM " + table);
+                foreach (int age in Ages)
+                {
+                    DbServer.Exec("INSERT INTO " + table + " (ID, CREATED_STAMP, IS_SYNC) VALUES ('s" + age + "', datetime('now', 'localtime', '-" + age + " days'), '1')");
+                    DbServer.Exec("INSERT INTO " + table + " (ID, CREATED_STAMP, IS_SYNC) VALUES ('u" + age + "', datetime('now', 'localtime', '-" + age + " days'), '0')");
+                }
+            }
+
+            Ui.Run(() =>
+            {
+                Log.operationWin win = new Log.operationWin(new PosCommons.Moudule.BaseMainForm());
+                win.Show();
+                Ui.Click(Ui.Find<SoundButton>(win, "soundButton3"));
+                Assert.Contains("历史数据清理成功，系统响应更快了！", Ui.Alerts());
+                Assert.True(Ui.Find<SoundButton>(win, "soundButton3").Enabled);
+            });
+
+            foreach (string table in Tables)
+            {
+                Assert.Equal(6, DbServer.Count("SELECT COUNT(1) FROM " + table + " WHERE IS_SYNC = '0'"));
+                Assert.Equal(Ages.Count(a => a < effectiveDays), DbServer.Count("SELECT COUNT(1) FROM " + table + " WHERE IS_SYNC = '1'"));
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("db")]
+    public class MoreFeaturesMenuTests
+    {
+        private static string[] Buttons(Form form, string panel)
+        {
+            TableLayoutPanel tp = Ui.Find<TableLayoutPanel>(form, panel);
+            return tp.Controls.OfType<SimpleButton>().OrderBy(b => tp.GetRow(b)).ThenBy(b => tp.GetColumn(b)).Select(b => b.Name).ToArray();
+        }
+
+        [Fact]
+        public void MenuButtonsOfTheRoleFillTheFourPanelsInSortOrder()
+        {
+            DbServer.Login();
+            Ui.Run(() =>
+            {
+                Log.MoreFeatures form = new Log.MoreFeatures();
+                form.Show();
+                Assert.Equal(new[] { "returnBtn", "btn_prePoint", "btn_ex", "btn_phone", "btn_party", "btn_foretaste" }, Buttons(form, "tlpSale"));
+                Assert.Equal(new[] { "takeOutBtn", "btn_takeOutOrderQuery", "btn_productUpDown", "btn_onOffLineBtn" }, Buttons(form, "tlpWm"));
+                Assert.Equal(9, Buttons(form, "tlpFin").Length);
+                Assert.Equal(new[] { "btn_notice", "btn_log", "btn_Image" }, Buttons(form, "tlpOther"));
+                Assert.Equal("系统维护", Ui.Find<SimpleButton>(form, "btn_log").Text);
+            });
+        }
+
+        [Fact]
+        public void RoleWithoutMenuRowsGetsEmptyPanels()
+        {
+            DbServer.Login("S001", "NO_SUCH_ROLE");
+            Ui.Run(() =>
+            {
+                Log.MoreFeatures form = new Log.MoreFeatures();
+                form.Show();
+                foreach (string panel in new[] { "tlpSale", "tlpWm", "tlpFin", "tlpOther" })
+                    Assert.Empty(Buttons(form, panel));
+            });
+        }
+    }
+}
