@@ -17,6 +17,15 @@ build() {
   done
 }
 
+# 本机需要的准备：代码所访问的主机名指向本机（只补缺少的），Windows 目录结构的替身（工作目录下按字面名创建）
+setup() {
+  for h in ntp1.aliyun.com whois.pconline.com.cn ngl.pos-backend.example etl.pos-backend.example \
+           mq.pos-backend.example eis.pos-backend.example api.pos-backend.example; do
+    grep -qE "^127\.0\.0\.1[[:space:]].*\b$h\b" /etc/hosts || echo "127.0.0.1 $h" >> /etc/hosts
+  done
+  mkdir -p "$OUT/D:\\BridaVik" "$OUT/D:\\ZyPos\\img\\Print"
+}
+
 # 有显示时用当前显示，没有时用 Xvfb
 gui() {
   if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1024x768x24" "$@"; fi
@@ -26,6 +35,7 @@ case "${1:-build}" in
   build) build ;;
   test)
     build
+    setup
     cd "$OUT"
     set +e
     MONO_IOMAP=all gui mono xunit.console.exe tests.dll -noshadow -parallel none | tee "$OUT/test-output.txt"
@@ -43,12 +53,14 @@ case "${1:-build}" in
     ;;
   run)
     build
+    setup
     cd "$OUT"
-    # Windows 目录结构的替身：工作目录下按字面名创建
-    mkdir -p 'D:\BridaVik' 'D:\ZyPos\img\Print'
     mono SqlServer.exe 14330 pos.db &
     sql=$!
-    trap 'kill $sql 2>/dev/null' EXIT
+    # NTP：chrony 在 127.0.0.1 上提供本机时间（-x：从不设置时钟）
+    printf 'port 123\nbindaddress 127.0.0.1\nallow 127.0.0.1\nlocal stratum 10\ncmdport 0\npidfile %s\n' "$OUT/chronyd.pid" > "$OUT/chrony.conf"
+    chronyd -x -f "$OUT/chrony.conf" || true
+    trap 'kill $sql 2>/dev/null; [ -f "$OUT/chronyd.pid" ] && kill "$(cat "$OUT/chronyd.pid")" 2>/dev/null' EXIT
     for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
     MONO_IOMAP=all gui mono PosHost.exe
     ;;

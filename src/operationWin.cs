@@ -1380,7 +1380,7 @@ namespace Log
 
                 tempDic.Clear();
                 //需要测试的业务地址
-                tempDic.Add( "203.0.113.10", "POS移动支付通讯地址");//POS移动支付通讯地址
+                tempDic.Add(PosCommons.OperateIniFile.OperateIniFile.ReadIniData("System", "payAddress", "203.0.113.10", ".\\pos.ini"), "POS移动支付通讯地址");//POS移动支付通讯地址
                 tempDic.Add("ngl.pos-backend.example", "POS实体卡及数据通讯");//POS实体 卡及数据通讯
 
                 tempDic.Add("etl.pos-backend.example", "POS外卖订单推送地址");//POS外卖订单推送地址

@@ -100,7 +100,7 @@ namespace Log
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 10F));
             this.tableLayoutPanel1.Controls.Add(this.pnSale, 1, 0);
-            this.tableLayoutPanel1.Controls.Add(this.pnFin, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.pnFin, 3, 0);
             this.tableLayoutPanel1.Controls.Add(this.pnWm, 2, 0);
             this.tableLayoutPanel1.Controls.Add(this.pnOther, 4, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
