@@ -22,13 +22,13 @@ namespace Tests
             DbServer.Login();
             APay_SetPaid(0);
             Directory.CreateDirectory("DLLS");
-            File.Delete(@"DLLS\log.txt");
+            File.Delete("DLLS/log.txt");
         }
 
         /// <summary>替身收到的最后一个请求（DLLS/log.txt）</summary>
         private static string LastRequest()
         {
-            string log = File.ReadAllText(@"DLLS\log.txt", Encoding.UTF8);
+            string log = File.ReadAllText("DLLS/log.txt", Encoding.UTF8);
             int start = log.LastIndexOf("请求:[") + 4;
             return log.Substring(start, log.IndexOf("]\n", start) - start);
         }

@@ -94,9 +94,8 @@ namespace Tests
         public void StartupCleanupDeletesTheStartupBatchFiles()
         {
             string folder = @"C:\Users\Administrator\AppData\Roaming\Microsoft\Windows\Start Menu\Programs\Startup\";
-            Directory.CreateDirectory(folder.Replace('\\', '/'));
-            File.WriteAllText(folder + "runservice.bat", "rem");
-            File.WriteAllText(folder + "install.bat", "rem");
+            Ui.Shell("touch '" + folder + "runservice.bat' '" + folder + "install.bat'");
+            Assert.True(File.Exists(folder + "install.bat"));
             Ui.Run(() =>
             {
                 Log.operationWin win = OpenWindow();
@@ -127,7 +126,7 @@ namespace Tests
         public void PaymentLogViewerWarnsWhenMissingAndRemovesALogOverThreeMegabytes()
         {
             Directory.CreateDirectory("DLLS");
-            File.Delete(@"DLLS\log.txt");
+            File.Delete("DLLS/log.txt");
             Ui.Run(() =>
             {
                 Log.operationWin win = OpenWindow();
@@ -135,7 +134,7 @@ namespace Tests
                 Assert.Contains("未找到移动支付日志文件，请尝试重新支付！", Ui.Alerts());
             });
 
-            File.WriteAllBytes(@"DLLS\log.txt", new byte[4 * 1024 * 1024]);
+            File.WriteAllBytes("DLLS/log.txt", new byte[4 * 1024 * 1024]);
             Ui.Run(() =>
             {
                 Log.operationWin win = OpenWindow();
@@ -143,7 +142,7 @@ namespace Tests
                 Assert.Contains("日志文件过大无法打开，已自动清理，请尝试重新支付！", Ui.Alerts());
                 Assert.True(Button(win, "soundButton13").Enabled);
             });
-            Assert.False(File.Exists(@"DLLS\log.txt"));
+            Assert.False(File.Exists("DLLS/log.txt"));
         }
     }
 }

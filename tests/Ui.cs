@@ -31,6 +31,15 @@ namespace Tests
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
+        /// <summary>在工作目录中运行 shell 命令（按字面名建立或删除 Windows 路径的替身文件与目录）</summary>
+        public static void Shell(string command)
+        {
+            System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/bin/sh") { UseShellExecute = false, RedirectStandardInput = true });
+            p.StandardInput.WriteLine(command);
+            p.StandardInput.Close();
+            p.WaitForExit();
+        }
+
         public static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);

@@ -22,11 +22,21 @@ namespace PosCommons.CommonMethod
             return false;
         }
 
-        /// <summary>按进程名取进程号，未运行时为 0</summary>
+        /// <summary>按进程名取进程号，未运行时为 0（Mono 运行的程序按其命令行中的 .exe 名判断）</summary>
         public static int GetPidByProcessName(string processName)
         {
             Process[] processes = Process.GetProcessesByName(processName);
-            return processes.Length > 0 ? processes[0].Id : 0;
+            if (processes.Length > 0) return processes[0].Id;
+            foreach (Process p in Process.GetProcesses())
+            {
+                string cmdline = "/proc/" + p.Id + "/cmdline";
+                if (!p.ProcessName.StartsWith("mono") || !File.Exists(cmdline)) continue;
+                foreach (string arg in File.ReadAllText(cmdline).Split('\0'))
+                {
+                    if (string.Equals(Path.GetFileName(arg), processName + ".exe", StringComparison.OrdinalIgnoreCase)) return p.Id;
+                }
+            }
+            return 0;
         }
     }
 

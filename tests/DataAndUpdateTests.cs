@@ -1,0 +1,127 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Xml;
+using PosCommons.Model.UserModel;
+using PosCommons.Moudule;
+using PosCommons.UI;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>下载最新后台数据（PosSync 同步程序）、POS 版本更新、小票打印测试</summary>
+    [Collection("db")]
+    public class DataAndUpdateTests
+    {
+        public DataAndUpdateTests()
+        {
+            DbServer.Login();
+        }
+
+        private static Log.operationWin OpenWindow()
+        {
+            Log.operationWin win = new Log.operationWin(new BaseMainForm());
+            win.Show();
+            return win;
+        }
+
+        private static Process StartPosSync()
+        {
+            Process p = Process.Start(new ProcessStartInfo("mono", "PosSync.exe") { UseShellExecute = false, WorkingDirectory = "PosSync" });
+            Thread.Sleep(1500);
+            return p;
+        }
+
+        [Fact]
+        public void DownloadLogsTheRequestClearsTheScheduleAndSyncsThroughPosSync()
+        {
+            long before = DbServer.Count("SELECT COUNT(1) FROM DOWNLOAD_LOG WHERE PRODUCT_STORE_ID = 'S001' AND STATUS = '1'");
+            DbServer.Exec("INSERT INTO SYNC_SCHEDULE (TABLE_NAME) VALUES ('PRODUCT')");
+            Process sync = StartPosSync();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Log.operationWin win = OpenWindow();
+                    Ui.Click(Ui.Find<SoundButton>(win, "soundButton9"));
+                    Assert.True(Ui.WaitFor(() => Ui.Find<SoundButton>(win, "soundButton9").Enabled));
+                    Assert.Null(Ui.OpenForm<Log.WForm>());
+                });
+            }
+            finally
+            {
+                sync.Kill();
+            }
+            Assert.Equal(before + 1, DbServer.Count("SELECT COUNT(1) FROM DOWNLOAD_LOG WHERE PRODUCT_STORE_ID = 'S001' AND STATUS = '1'"));
+            Assert.Equal(0, DbServer.Count("SELECT COUNT(1) FROM SYNC_SCHEDULE"));
+        }
+
+        [Fact]
+        public void DownloadAsksToStartPosSyncWhenItIsNotRunning()
+        {
+            // 代码按 BaseDirectory + "PosSync\\PosSync.exe" 找同步程序；xunit 的 AppDomain 的 BaseDirectory 没有结尾的 '/'，
+            // 这里让该路径同样指向输出目录中的 PosSync
+            string link = (AppDomain.CurrentDomain.BaseDirectory + "PosSync").Replace("//", "/");
+            if (!Directory.Exists(link)) Ui.Shell("ln -s '" + Path.GetFullPath("PosSync") + "' '" + link + "'");
+            Ui.Run(() =>
+            {
+                Log.operationWin win = OpenWindow();
+                string asked = null;
+                Ui.WhenOpen<NewMessageDialog>(d => { asked = d.Controls.Find("lblMsg", true)[0].Text; Ui.Click(d.Controls.Find("btnCancel", true)[0]); });
+                Ui.Click(Ui.Find<SoundButton>(win, "soundButton9"));
+                Assert.Equal(new string[0], Ui.Alerts());
+                Assert.Equal("同步程序未运行,是否启动同步程序?", asked);
+                Assert.True(Ui.Find<SoundButton>(win, "soundButton9").Enabled);
+            });
+        }
+
+        [Fact]
+        public void VersionUpdateDownloadsTheUpdaterAndNeedsThePosFolder()
+        {
+            using (StaticHttpServer server = new StaticHttpServer(18080))
+            {
+                File.WriteAllText(Path.Combine(server.Folder, "AutoUpdate.exe"), "updater");
+                File.WriteAllText(Path.Combine(server.Folder, "OldUpdateList.xml"), "<AutoUpdater><Updater><Url>x</Url></Updater></AutoUpdater>");
+                DbServer.Exec("UPDATE SYSTEM_PARAMETER SET PARAM_VALUE = '" + server.Url + "' WHERE PARAM_NAME = 'UPDATE_LIST'");
+                Ui.Shell("rmdir 'D:\\BridaVik'");
+                try
+                {
+                    Ui.Run(() =>
+                    {
+                        Log.operationWin win = OpenWindow();
+                        Ui.Click(Ui.Find<SoundButton>(win, "soundButton6"));
+                        Assert.Contains("更新版本失败，请检查POS路径！", Ui.Alerts());
+                        Assert.True(Ui.Find<SoundButton>(win, "soundButton6").Enabled);
+                    });
+                }
+                finally
+                {
+                    Ui.Shell("mkdir -p 'D:\\BridaVik'");
+                }
+                Assert.Equal("updater", File.ReadAllText("AutoUpdate/AutoUpdate.exe"));
+                XmlDocument xml = new XmlDocument();
+                xml.Load("UpdateList.xml");
+                Assert.Equal(server.Url, xml.SelectSingleNode("//Url").InnerText);
+            }
+        }
+
+        [Fact]
+        public void ReceiptPrintTestPrintsATestTicket()
+        {
+            isPrintParameter.printPaperType = "1";
+            isPrintParameter.tbPrintName = "不打印";
+            File.Delete("receipt_spool.txt");
+            Ui.Run(() =>
+            {
+                Log.operationWin win = OpenWindow();
+                Ui.Click(Ui.Find<SoundButton>(win, "soundButton18"));
+                Assert.True(Ui.WaitFor(() => File.Exists("receipt_spool.txt")));
+            });
+            Thread.Sleep(200);
+            string ticket = File.ReadAllText("receipt_spool.txt");
+            Assert.Contains("打印测试小票", ticket);
+            Assert.Contains("S001", ticket);
+        }
+    }
+}
