@@ -23,7 +23,9 @@ setup() {
            mq.pos-backend.example eis.pos-backend.example api.pos-backend.example; do
     grep -qE "^127\.0\.0\.1[[:space:]].*\b$h\b" /etc/hosts || echo "127.0.0.1 $h" >> /etc/hosts
   done
-  mkdir -p "$OUT/D:\\BridaVik" "$OUT/D:\\ZyPos\\img\\Print"
+  mkdir -p "$OUT/D:\\BridaVik" "$OUT/D:/ZyPos/img/Print"
+  # 目录操作按字面名，文件写入按 '/' 映射：字面名的图片目录链接到映射后的目录，两者是同一个目录
+  [ -L "$OUT/D:\\ZyPos\\img\\Print" ] || { rm -rf "$OUT/D:\\ZyPos\\img\\Print"; ln -s "D:/ZyPos/img/Print" "$OUT/D:\\ZyPos\\img\\Print"; }
 }
 
 # 有显示时用当前显示，没有时用 Xvfb

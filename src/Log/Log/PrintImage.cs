@@ -297,6 +297,7 @@ namespace Log
             var fileName = System.IO.Path.GetFileName(path);
             var img = System.Drawing.Image.FromFile(path);
             var bmp = new System.Drawing.Bitmap(img);
+            bmp.SetResolution(img.HorizontalResolution, img.VerticalResolution);
             var image24bpp = Convert32bppTo24bpp(bmp);
             return image24bpp;
         }
@@ -539,12 +540,12 @@ namespace Log
             WebClient wc = new WebClient();
             try
             {
-                string baseDir = System.IO.Path.GetFullPath(outUrl);
+                string baseDir = System.IO.Path.GetFullPath(outUrl + ".");
                 if (!baseDir.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                 {
                     baseDir += System.IO.Path.DirectorySeparatorChar;
                 }
-                string targetPath = System.IO.Path.GetFullPath(outUrl + imgName);
+                string targetPath = System.IO.Path.GetFullPath(outUrl + ".\\" + imgName);
                 if (!targetPath.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase) || targetPath.Length == baseDir.Length)
                 {
                     wc.Dispose();
@@ -578,7 +579,7 @@ namespace Log
             {
                 System.Text.StringBuilder sqlBuider = new System.Text.StringBuilder();
                 sqlBuider.Append("update dbo.ZY_STORE_FILE_LINK set VERSION_LOCAL = '" + sqlValue(versionNew)
-                    + "' where PRODUCT_STORE_ID= '" + sqlValue(productStoreId) + "' AND FILE_TYPE='3'");
+                    + "' where PRODUCT_STORE_ID= '" + sqlValue(productStoreId) + "' AND FILE_TYPE='4'");
                 DataBase dataBase = new DataBase();
                 dataBase.update(sqlBuider.ToString());
 
