@@ -77,6 +77,30 @@ namespace Tests
         }
 
         [Fact]
+        public void DownloadWarnsWhenNoSyncPipeAnswers()
+        {
+            // 名为 PosSync 却不提供管道的进程
+            string fake = Path.Combine(Path.GetTempPath(), "PosSync");
+            Ui.Shell("cp /bin/sleep '" + fake + "'");
+            Process process = Process.Start(new ProcessStartInfo(fake, "60") { UseShellExecute = false });
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Log.operationWin win = OpenWindow();
+                    Ui.Click(Ui.Find<SoundButton>(win, "soundButton9"));
+                    Assert.Contains("连接同步程序失败", Ui.Alerts());
+                    Assert.Null(Ui.OpenForm<Log.WForm>());
+                    Assert.True(Ui.Find<SoundButton>(win, "soundButton9").Enabled);
+                });
+            }
+            finally
+            {
+                process.Kill();
+            }
+        }
+
+        [Fact]
         public void VersionUpdateDownloadsTheUpdaterAndNeedsThePosFolder()
         {
             using (StaticHttpServer server = new StaticHttpServer(18080))
