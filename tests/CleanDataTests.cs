@@ -30,8 +30,7 @@ namespace Tests
 
             Ui.Run(() =>
             {
-                Log.operationWin win = new Log.operationWin(new PosCommons.Moudule.BaseMainForm());
-                win.Show();
+                Log.operationWin win = Ui.OpenMaintenanceWindow();
                 Ui.Click(Ui.Find<SoundButton>(win, "soundButton3"));
                 Assert.Contains("历史数据清理成功，系统响应更快了！", Ui.Alerts());
                 Assert.True(Ui.Find<SoundButton>(win, "soundButton3").Enabled);

@@ -4,7 +4,6 @@ using System.IO;
 using System.Threading;
 using System.Xml;
 using PosCommons.Model.UserModel;
-using PosCommons.Moudule;
 using PosCommons.UI;
 using Xunit;
 
@@ -17,13 +16,6 @@ namespace Tests
         public DataAndUpdateTests()
         {
             DbServer.Login();
-        }
-
-        private static Log.operationWin OpenWindow()
-        {
-            Log.operationWin win = new Log.operationWin(new BaseMainForm());
-            win.Show();
-            return win;
         }
 
         private static Process StartPosSync()
@@ -43,7 +35,7 @@ namespace Tests
             {
                 Ui.Run(() =>
                 {
-                    Log.operationWin win = OpenWindow();
+                    Log.operationWin win = Ui.OpenMaintenanceWindow();
                     Ui.Click(Ui.Find<SoundButton>(win, "soundButton9"));
                     Assert.True(Ui.WaitFor(() => Ui.Find<SoundButton>(win, "soundButton9").Enabled));
                     Assert.Null(Ui.OpenForm<Log.WForm>());
@@ -66,7 +58,7 @@ namespace Tests
             if (!Directory.Exists(link)) Ui.Shell("ln -s '" + Path.GetFullPath("PosSync") + "' '" + link + "'");
             Ui.Run(() =>
             {
-                Log.operationWin win = OpenWindow();
+                Log.operationWin win = Ui.OpenMaintenanceWindow();
                 string asked = null;
                 Ui.WhenOpen<NewMessageDialog>(d => { asked = d.Controls.Find("lblMsg", true)[0].Text; Ui.Click(d.Controls.Find("btnCancel", true)[0]); });
                 Ui.Click(Ui.Find<SoundButton>(win, "soundButton9"));
@@ -87,7 +79,7 @@ namespace Tests
             {
                 Ui.Run(() =>
                 {
-                    Log.operationWin win = OpenWindow();
+                    Log.operationWin win = Ui.OpenMaintenanceWindow();
                     Ui.Click(Ui.Find<SoundButton>(win, "soundButton9"));
                     Assert.Contains("连接同步程序失败", Ui.Alerts());
                     Assert.Null(Ui.OpenForm<Log.WForm>());
@@ -113,7 +105,7 @@ namespace Tests
                 {
                     Ui.Run(() =>
                     {
-                        Log.operationWin win = OpenWindow();
+                        Log.operationWin win = Ui.OpenMaintenanceWindow();
                         Ui.Click(Ui.Find<SoundButton>(win, "soundButton6"));
                         Assert.Contains("更新版本失败，请检查POS路径！", Ui.Alerts());
                         Assert.True(Ui.Find<SoundButton>(win, "soundButton6").Enabled);
@@ -138,7 +130,7 @@ namespace Tests
             File.Delete("receipt_spool.txt");
             Ui.Run(() =>
             {
-                Log.operationWin win = OpenWindow();
+                Log.operationWin win = Ui.OpenMaintenanceWindow();
                 Ui.Click(Ui.Find<SoundButton>(win, "soundButton18"));
                 Assert.True(Ui.WaitFor(() => File.Exists("receipt_spool.txt")));
             });

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using DevExpress.XtraEditors;
-using PosCommons.Moudule;
 using PosCommons.UI;
 using Xunit;
 
@@ -104,8 +103,7 @@ namespace Tests
         {
             Ui.Run(() =>
             {
-                Log.operationWin win = new Log.operationWin(new BaseMainForm());
-                win.Show();
+                Log.operationWin win = Ui.OpenMaintenanceWindow();
                 Ui.WhenOpen<Log.TestPayMethod>(f => Ui.Click(Ui.Find<SimpleButton>(f, "simpleButtonOK")));
                 Ui.WhenOpen<Log.TestPayment>(f =>
                 {

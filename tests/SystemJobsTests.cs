@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using NLog;
-using PosCommons.Moudule;
 using PosCommons.UI;
 using Xunit;
 
@@ -14,13 +13,6 @@ namespace Tests
     /// <summary>维护窗口的系统功能：时间同步、网络检查、启动项优化、日志查看</summary>
     public class SystemJobsTests
     {
-        private static Log.operationWin OpenWindow()
-        {
-            Log.operationWin win = new Log.operationWin(new BaseMainForm());
-            win.Show();
-            return win;
-        }
-
         private static SoundButton Button(Form win, string name)
         {
             return Ui.Find<SoundButton>(win, name);
@@ -48,7 +40,7 @@ namespace Tests
             {
                 Ui.Run(() =>
                 {
-                    Log.operationWin win = OpenWindow();
+                    Log.operationWin win = Ui.OpenMaintenanceWindow();
                     Ui.Click(Button(win, "soundButton8"));
                     Assert.Contains("执行成功，在线业务可正常使用，如果故障依旧，请联系POS当地管理员！", Ui.Alerts());
                     Assert.True(Button(win, "soundButton8").Enabled);
@@ -64,7 +56,7 @@ namespace Tests
             Thread.Sleep(500);
             Ui.Run(() =>
             {
-                Log.operationWin win = OpenWindow();
+                Log.operationWin win = Ui.OpenMaintenanceWindow();
                 Ui.Click(Button(win, "soundButton8"));
                 Assert.Contains("同步失败，请检查网络！", Ui.Alerts());
             });
@@ -75,7 +67,7 @@ namespace Tests
         {
             Ui.Run(() =>
             {
-                Log.operationWin win = OpenWindow();
+                Log.operationWin win = Ui.OpenMaintenanceWindow();
                 Ui.Click(Button(win, "soundButton11"));
                 ListView list = Ui.Find<ListView>(win, "listView1");
                 Assert.True(Ui.Find<Panel>(win, "panel1").Visible);
@@ -98,7 +90,7 @@ namespace Tests
             Assert.True(File.Exists(folder + "install.bat"));
             Ui.Run(() =>
             {
-                Log.operationWin win = OpenWindow();
+                Log.operationWin win = Ui.OpenMaintenanceWindow();
                 Ui.Click(Button(win, "soundButton10"));
                 Assert.Contains("执行成功，启动项清理成功！", Ui.Alerts());
             });
@@ -113,7 +105,7 @@ namespace Tests
             LogManager.Flush();
             Ui.Run(() =>
             {
-                Log.operationWin win = OpenWindow();
+                Log.operationWin win = Ui.OpenMaintenanceWindow();
                 string shown = null;
                 Ui.WhenOpen<log.LogForm>(f => { shown = f.textBox1.Text; Ui.Click(Ui.Find<SoundButton>(f, "btnReturn")); });
                 Ui.Click(Button(win, "soundButton14"));
@@ -129,7 +121,7 @@ namespace Tests
             File.Delete("DLLS/log.txt");
             Ui.Run(() =>
             {
-                Log.operationWin win = OpenWindow();
+                Log.operationWin win = Ui.OpenMaintenanceWindow();
                 Ui.Click(Button(win, "soundButton13"));
                 Assert.Contains("未找到移动支付日志文件，请尝试重新支付！", Ui.Alerts());
             });
@@ -137,7 +129,7 @@ namespace Tests
             File.WriteAllBytes("DLLS/log.txt", new byte[4 * 1024 * 1024]);
             Ui.Run(() =>
             {
-                Log.operationWin win = OpenWindow();
+                Log.operationWin win = Ui.OpenMaintenanceWindow();
                 Ui.Click(Button(win, "soundButton13"));
                 Assert.Contains("日志文件过大无法打开，已自动清理，请尝试重新支付！", Ui.Alerts());
                 Assert.True(Button(win, "soundButton13").Enabled);

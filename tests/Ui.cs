@@ -63,6 +63,14 @@ namespace Tests
             return condition();
         }
 
+        /// <summary>像主程序那样打开维护窗口</summary>
+        public static Log.operationWin OpenMaintenanceWindow()
+        {
+            Log.operationWin win = new Log.operationWin(new PosCommons.Moudule.BaseMainForm());
+            win.Show();
+            return win;
+        }
+
         public static T OpenForm<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().LastOrDefault(f => !f.IsDisposed);

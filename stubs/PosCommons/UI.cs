@@ -11,6 +11,15 @@ namespace PosCommons.UI
     {
     }
 
+    /// <summary>对话框顶部的标题栏</summary>
+    internal static class TitleBar
+    {
+        public static Label Create(string title)
+        {
+            return new Label { Name = "lblTitle", Text = title, Dock = DockStyle.Top, Height = 40, BackColor = Color.FromArgb(96, 93, 234), ForeColor = Color.White, Font = new Font("微软雅黑", 14F, FontStyle.Bold), TextAlign = ContentAlignment.MiddleLeft };
+        }
+    }
+
     public class Form_Alert : Form
     {
         public enum enmType { Success, Warning, Error, Notice }
@@ -67,10 +76,9 @@ namespace PosCommons.UI
             TopMost = true;
             Size = new Size(420, 240);
             BackColor = Color.White;
-            Label lblTitle = new Label { Name = "lblTitle", Text = title, Dock = DockStyle.Top, Height = 40, BackColor = Color.FromArgb(96, 93, 234), ForeColor = Color.White, Font = new Font("微软雅黑", 14F, FontStyle.Bold), TextAlign = ContentAlignment.MiddleLeft };
             Label lblMsg = new Label { Name = "lblMsg", Text = msg, Location = new Point(20, 50), Size = new Size(380, 90), Font = new Font("微软雅黑", 12F) };
             Controls.Add(lblMsg);
-            Controls.Add(lblTitle);
+            Controls.Add(TitleBar.Create(title));
             if (style == MessageDialogStyle.OneBtnOneInput)
             {
                 Controls.Add(new TextBox { Name = "txtInput", Location = new Point(20, 140), Size = new Size(380, 25) });
@@ -113,7 +121,7 @@ namespace PosCommons.UI
             Size = new Size(420, 180);
             BackColor = Color.White;
             Controls.Add(new Label { Name = "lblMsg", Text = msg, Location = new Point(20, 60), Size = new Size(380, 100), Font = new Font("微软雅黑", 12F) });
-            Controls.Add(new Label { Name = "lblTitle", Text = title, Dock = DockStyle.Top, Height = 40, BackColor = Color.FromArgb(96, 93, 234), ForeColor = Color.White, Font = new Font("微软雅黑", 14F, FontStyle.Bold) });
+            Controls.Add(TitleBar.Create(title));
             timer1.Interval = 1000;
             timer1.Tick += timer1_Tick;
         }
@@ -145,7 +153,7 @@ namespace PosCommons.UI
             BackColor = Color.White;
             Controls.Add(new Label { Text = "手机号：", Location = new Point(20, 70), AutoSize = true, Font = new Font("微软雅黑", 12F) });
             Controls.Add(new TextBox { Name = "txtPhone", Location = new Point(110, 68), Size = new Size(280, 25), MaxLength = 11 });
-            Controls.Add(new Label { Text = "绑定手机号", Dock = DockStyle.Top, Height = 40, BackColor = Color.FromArgb(96, 93, 234), ForeColor = Color.White, Font = new Font("微软雅黑", 14F, FontStyle.Bold) });
+            Controls.Add(TitleBar.Create("绑定手机号"));
             SimpleButton btnReturn = new SimpleButton { Name = "btnReturn", Text = "返回", Location = new Point(160, 130), Size = new Size(100, 40) };
             btnReturn.Click += (s, e) => Close();
             Controls.Add(btnReturn);
