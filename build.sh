@@ -2,7 +2,7 @@
 # 构建与运行：bash build.sh [build|test|run]
 #   build  构建全部（dotnet build 与 gcc），输出到 out/
 #   test   构建后在 Mono 与 Xvfb 下运行全部 xunit 测试
-#   run    构建后启动：SQL Server 替身，然后以 out/ 为工作目录运行 POS 主程序示例
+#   run    构建后启动：SQL Server 替身、Web 替身与 NTP，然后以 out/ 为工作目录运行 POS 主程序示例
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
@@ -59,10 +59,13 @@ case "${1:-build}" in
     cd "$OUT"
     mono SqlServer.exe 14330 pos.db &
     sql=$!
+    # 更新服务器、图片服务器与 IP 查询的替身：127.0.0.1:8080 提供 UpdateServer 目录，whois.pconline.com.cn:80 应答 /ip.jsp
+    mono WebServer.exe UpdateServer 8080 &
+    web=$!
     # NTP：chrony 在 127.0.0.1 上提供本机时间（-x：从不设置时钟）
     printf 'port 123\nbindaddress 127.0.0.1\nallow 127.0.0.1\nlocal stratum 10\ncmdport 0\npidfile %s\n' "$OUT/chronyd.pid" > "$OUT/chrony.conf"
     chronyd -x -f "$OUT/chrony.conf" || true
-    trap 'kill $sql 2>/dev/null; [ -f "$OUT/chronyd.pid" ] && kill "$(cat "$OUT/chronyd.pid")" 2>/dev/null' EXIT
+    trap 'kill $sql $web 2>/dev/null; [ -f "$OUT/chronyd.pid" ] && kill "$(cat "$OUT/chronyd.pid")" 2>/dev/null' EXIT
     for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
     MONO_IOMAP=all gui mono PosHost.exe
     ;;

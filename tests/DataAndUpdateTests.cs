@@ -93,13 +93,12 @@ namespace Tests
         }
 
         [Fact]
-        public void VersionUpdateDownloadsTheUpdaterAndNeedsThePosFolder()
+        public void VersionUpdateNeedsThePosFolderThenPutsTheServedUpdaterAndListBesideTheProgram()
         {
-            using (StaticHttpServer server = new StaticHttpServer(18080))
+            string list = File.ReadAllText("UpdateList.xml");
+            using (new WebServer.Program("UpdateServer", 18080))
             {
-                File.WriteAllText(Path.Combine(server.Folder, "AutoUpdate.exe"), "updater");
-                File.WriteAllText(Path.Combine(server.Folder, "OldUpdateList.xml"), "<AutoUpdater><Updater><Url>x</Url></Updater></AutoUpdater>");
-                DbServer.Exec("UPDATE SYSTEM_PARAMETER SET PARAM_VALUE = '" + server.Url + "' WHERE PARAM_NAME = 'UPDATE_LIST'");
+                DbServer.Exec("UPDATE SYSTEM_PARAMETER SET PARAM_VALUE = 'http://127.0.0.1:18080/' WHERE PARAM_NAME = 'UPDATE_LIST'");
                 Ui.Shell("rmdir 'D:\\BridaVik'");
                 try
                 {
@@ -107,18 +106,25 @@ namespace Tests
                     {
                         Log.operationWin win = Ui.OpenMaintenanceWindow();
                         Ui.Click(Ui.Find<SoundButton>(win, "soundButton6"));
-                        Assert.Contains("更新版本失败，请检查POS路径！", Ui.Alerts());
+                        Assert.Equal(new[] { "更新版本失败，请检查POS路径！" }, Ui.Alerts());
                         Assert.True(Ui.Find<SoundButton>(win, "soundButton6").Enabled);
                     });
+                    XmlDocument xml = new XmlDocument();
+                    xml.Load("UpdateList.xml");
+                    Assert.Equal("http://127.0.0.1:18080/", xml.SelectSingleNode("//Url").InnerText);
+                    Ui.Shell("mkdir -p 'D:\\BridaVik'");
+                    // 窗口不显示（没有窗口句柄）：替换文件之后关闭 POS 程序的 Invoke 失败，测试进程不被结束
+                    Ui.Run(() => Ui.Click(Ui.Find<SoundButton>(new Log.operationWin(new PosCommons.Moudule.BaseMainForm()), "soundButton6")));
+                    Assert.Equal(File.ReadAllText("UpdateServer/AutoUpdate.exe"), File.ReadAllText("AutoUpdate.exe"));
+                    Assert.Equal(File.ReadAllText("UpdateServer/OldUpdateList.xml"), File.ReadAllText("UpdateList.xml"));
+                    Assert.False(Directory.Exists("AutoUpdate"));
                 }
                 finally
                 {
                     Ui.Shell("mkdir -p 'D:\\BridaVik'");
+                    File.WriteAllText("UpdateList.xml", list);
+                    File.Delete("AutoUpdate.exe");
                 }
-                Assert.Equal("updater", File.ReadAllText("AutoUpdate/AutoUpdate.exe"));
-                XmlDocument xml = new XmlDocument();
-                xml.Load("UpdateList.xml");
-                Assert.Equal(server.Url, xml.SelectSingleNode("//Url").InnerText);
             }
         }
 

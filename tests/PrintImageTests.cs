@@ -11,7 +11,7 @@ namespace Tests
 {
     /// <summary>图片打印：浏览、打印（ESC 光栅图与切纸）、更新图片</summary>
     [Collection("db")]
-    public class PrintImageTests
+    public class PrintImageTests : System.IDisposable
     {
         private const string Folder = "D:/ZyPos/img/Print";
 
@@ -20,6 +20,12 @@ namespace Tests
             DbServer.Login();
             isPrintParameter.scPrintName = "彩色打印机";
             isPrintParameter.scPrintId = "USB001";
+            Dispose();
+        }
+
+        /// <summary>图片目录是启动所用的目录：测试前后都清空</summary>
+        public void Dispose()
+        {
             foreach (string f in Directory.GetFiles(Folder)) File.Delete(f);
         }
 
@@ -121,16 +127,17 @@ namespace Tests
         [Fact]
         public void UpdateDownloadsANewVersionOnceAndRecordsIt()
         {
-            using (StaticHttpServer server = new StaticHttpServer(18081))
+            using (new WebServer.Program("UpdateServer", 18080))
             {
-                using (Bitmap bmp = new Bitmap(30, 30)) bmp.Save(Path.Combine(server.Folder, "print1.png"), ImageFormat.Png);
-                DbServer.Exec("UPDATE ZY_STORE_FILE_LINK SET FILE_LINK = '" + server.Url + "print1.png', VERSION_LOCAL = '0', VERSION_NEW = '1'");
+                DbServer.Exec("UPDATE ZY_STORE_FILE_LINK SET FILE_LINK = 'http://127.0.0.1:18080/print1.png', VERSION_LOCAL = '0', VERSION_NEW = '1'");
                 Ui.Run(() =>
                 {
                     Log.PrintImage form = Open();
                     Assert.False(Ui.Find<SoundButton>(form, "printBtn").Enabled);
                     Ui.Click(Ui.Find<SoundButton>(form, "updateImage"));
                     Assert.True(Ui.Find<SoundButton>(form, "printBtn").Enabled);
+                    Ui.Click(Ui.Find<PictureBox>(form, "pictureBoxRight"));
+                    Assert.Equal(320, Ui.Find<PictureBox>(form, "pictureBoxShow").Image.Width);
                 });
                 Assert.True(File.Exists(Folder + "/print1.png"));
                 Assert.Equal(1, DbServer.Count("SELECT COUNT(1) FROM ZY_STORE_FILE_LINK WHERE FILE_TYPE = '4' AND VERSION_LOCAL = '1'"));
