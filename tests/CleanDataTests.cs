@@ -28,6 +28,17 @@ namespace Tests
                 }
             }
 
+            // 旧的外卖单与促销的子表行随之删除，近期的留下
+            foreach (string table in new[] { "TAKEAWAY_ORDER_HEADER", "TAKEAWAY_ORDER_DISCOUNT", "PRODUCT_PROMO", "PRODUCT_PROMO_TIME" })
+                DbServer.Exec("DELETE FROM " + table);
+            foreach (int age in new[] { 0, 30 })
+            {
+                DbServer.Exec("INSERT INTO TAKEAWAY_ORDER_HEADER (PLAT_ORDER_ID, ORDER_START_TIME) VALUES ('t" + age + "', datetime('now', 'localtime', '-" + age + " days'))");
+                DbServer.Exec("INSERT INTO TAKEAWAY_ORDER_DISCOUNT (PLAT_ORDER_ID) VALUES ('t" + age + "')");
+                DbServer.Exec("INSERT INTO PRODUCT_PROMO (PRODUCT_PROMO_ID, THRU_DATE) VALUES ('p" + age + "', datetime('now', 'localtime', '-" + age + " days'))");
+                DbServer.Exec("INSERT INTO PRODUCT_PROMO_TIME (PRODUCT_PROMO_ID) VALUES ('p" + age + "')");
+            }
+
             Ui.Run(() =>
             {
                 Log.operationWin win = Ui.OpenMaintenanceWindow();
@@ -41,6 +52,11 @@ namespace Tests
                 Assert.Equal(6, DbServer.Count("SELECT COUNT(1) FROM " + table + " WHERE IS_SYNC = '0'"));
                 Assert.Equal(Ages.Count(a => a < effectiveDays), DbServer.Count("SELECT COUNT(1) FROM " + table + " WHERE IS_SYNC = '1'"));
             }
+            int recent = effectiveDays > 0 ? 1 : 0;
+            Assert.Equal(recent, DbServer.Count("SELECT COUNT(1) FROM TAKEAWAY_ORDER_DISCOUNT"));
+            Assert.Equal(recent, DbServer.Count("SELECT COUNT(1) FROM TAKEAWAY_ORDER_DISCOUNT WHERE PLAT_ORDER_ID = 't0'"));
+            Assert.Equal(recent, DbServer.Count("SELECT COUNT(1) FROM PRODUCT_PROMO_TIME"));
+            Assert.Equal(recent, DbServer.Count("SELECT COUNT(1) FROM PRODUCT_PROMO_TIME WHERE PRODUCT_PROMO_ID = 'p0'"));
         }
     }
 }

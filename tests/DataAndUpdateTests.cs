@@ -128,10 +128,12 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void ReceiptPrintTestPrintsATestTicket()
+        [Theory]
+        [InlineData("1", "打印测试小票")]
+        [InlineData("2", "销售测试单")]
+        public void ReceiptPrintTestPrintsATestTicketOrThroughThePrintTemplateTheTestSaleOrder(string paperType, string printed)
         {
-            isPrintParameter.printPaperType = "1";
+            isPrintParameter.printPaperType = paperType;
             isPrintParameter.tbPrintName = "不打印";
             File.Delete("receipt_spool.txt");
             Ui.Run(() =>
@@ -142,7 +144,7 @@ namespace Tests
             });
             Thread.Sleep(200);
             string ticket = File.ReadAllText("receipt_spool.txt");
-            Assert.Contains("打印测试小票", ticket);
+            Assert.Contains(printed, ticket);
             Assert.Contains("S001", ticket);
         }
     }

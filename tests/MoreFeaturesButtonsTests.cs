@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -16,8 +15,6 @@ namespace Tests
         {
             DbServer.Login();
         }
-
-        private static readonly string ErrorLog = "Logs/pos_dalmedex_Error_" + System.DateTime.Now.ToString("yyyy-MM-dd") + ".log";
 
         private static Log.MoreFeatures Open()
         {
@@ -69,11 +66,9 @@ namespace Tests
                     DbServer.Exec("DELETE FROM TAKEAWAY_STORE");
                     Assert.Equal("未配置外卖门店编码，请联系管理员！", ClickAndAnswer(form, "btn_productUpDown"));
 
-                    // 检查都通过后由 DllInvoke 打开模块：其他模块是 POS 主程序的插件，不在这里，错误记入日志
-                    long logged = new FileInfo(ErrorLog).Length;
+                    // 检查都通过后由 DllInvoke 打开模块：POS 主程序的插件（替身窗口以 DLL 名与方法名为标题）
                     Assert.Null(ClickAndAnswer(form, "btn_transfer"));
-                    byte[] log = File.ReadAllBytes(ErrorLog);
-                    Assert.Contains("like_Click:", System.Text.Encoding.UTF8.GetString(log, (int)logged, log.Length - (int)logged));
+                    Assert.Contains("Transfer.dll showProductStockTransferConfig", Application.OpenForms.Cast<Form>().Select(f => f.Text));
                     Assert.True(Ui.Find<SimpleButton>(form, "btn_transfer").Enabled);
                 });
             }

@@ -25,6 +25,9 @@ namespace Tests
                 Assert.Equal(new[] { "returnBtn", "btn_prePoint", "btn_ex", "btn_phone", "btn_party", "btn_foretaste" }, Buttons(form, "tlpSale"));
                 Assert.Equal(new[] { "takeOutBtn", "btn_takeOutOrderQuery", "btn_productUpDown", "btn_onOffLineBtn" }, Buttons(form, "tlpWm"));
                 Assert.Equal(9, Buttons(form, "tlpFin").Length);
+                TableLayoutPanel fin = Ui.Find<TableLayoutPanel>(form, "tlpFin");
+                var cells = fin.Controls.OfType<SimpleButton>().SelectMany(b => Enumerable.Range(fin.GetColumn(b), fin.GetColumnSpan(b)).Select(c => fin.GetRow(b) + "," + c)).ToList();
+                Assert.Equal(cells.Count, cells.Distinct().Count());
                 Assert.Equal(new[] { "btn_notice", "btn_log", "btn_Image" }, Buttons(form, "tlpOther"));
                 Assert.Equal("系统维护", Ui.Find<SimpleButton>(form, "btn_log").Text);
             });

@@ -567,7 +567,6 @@ namespace Log
             if (count == 9)
             {
                 tp.Controls.Add(btn[0], 0, 0);
-                tp.SetColumnSpan(btn[0], 2);
                 btn[0].Dock = DockStyle.Fill;
                 tp.Controls.Add(btn[1], 1, 0);
                 btn[1].Dock = DockStyle.Fill;
