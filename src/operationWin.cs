@@ -250,8 +250,10 @@ namespace Log
             soundButton17.Enabled = false;
             soundButton18.Enabled = false;
             getPosDelayTime();
-            deletePosSaveData();
-            Alert("历史数据清理成功，系统响应更快了！", PosCommons.UI.Form_Alert.enmType.Success);
+            if (deletePosSaveData())
+                Alert("历史数据清理成功，系统响应更快了！", PosCommons.UI.Form_Alert.enmType.Success);
+            else
+                Alert("历史数据清理失败，请联系管理员！", PosCommons.UI.Form_Alert.enmType.Error);
             soundButton1.Enabled = true;
             soundButton3.Enabled = true;
             soundButton6.Enabled = true;
@@ -306,11 +308,12 @@ namespace Log
             catch (Exception se)
             {
                  logger.Error("getPosDelayTime:"+se.Message + "获取导致当前异常的示例：" + (se.InnerException==null?"":se.InnerException.ToString()));
+                 posSaveDays = 10;
                  return result;
             }
         }
 
-        public void deletePosSaveData()
+        public bool deletePosSaveData()
         {
             try
             {
@@ -405,7 +408,7 @@ namespace Log
                     sbSql.Append(@"DELETE FROM DELIVERY_SCAN_RECORD WHERE DATEDIFF(DAY, CREATED_TIME, GETDATE()) >=  " + posSaveDays + "  AND IS_SYNC = '1';");
                 }
                 PosCommons.Database.DataBase DB = new PosCommons.Database.DataBase();
-                SqlConnection conn = DB.GetSqlConnection();
+                using (SqlConnection conn = DB.GetSqlConnection())
                 using (SqlTransaction tran = conn.BeginTransaction())
                 {
                     int count = DB.updateData(sbSql.ToString(), null, conn, tran);
@@ -416,10 +419,12 @@ namespace Log
                         DB.Close();
                     }
                 }
+                return true;
             }
             catch (Exception se)
             {
                    logger.Error("deletePosSaveData:"+se.Message + "获取导致当前异常的示例：" + (se.InnerException==null?"":se.InnerException.ToString()));
+                   return false;
             }
         }
         #endregion
@@ -459,13 +464,16 @@ namespace Log
                         message = "修改失败";
                         Alert(message, PosCommons.UI.Form_Alert.enmType.Error);
                     }
-                    Alert("获取本地运营商失败！", PosCommons.UI.Form_Alert.enmType.Error);
                 }
                 catch (Exception se)
                 {
                     logger.Error("soundButton5_Click:"+se.Message + "获取导致当前异常的示例：" + (se.InnerException==null?"":se.InnerException.ToString()));
                     return;
                 }
+            }
+            else
+            {
+                Alert("获取本地运营商失败！", PosCommons.UI.Form_Alert.enmType.Error);
             }
         }
 
@@ -572,12 +580,13 @@ namespace Log
                         offset += bytesRead;
                         needBytes -= bytesRead;
                     }
-                    FileStream fs = new FileStream(dl.localFileUrl, FileMode.OpenOrCreate, FileAccess.Write);
+                    FileStream fs = new FileStream(dl.localFileUrl, FileMode.Create, FileAccess.Write);
                     //写入指定文件
                     fs.Write(by, 0, by.Length);
                     stream.Close();
                     sr.Close();
                     fs.Close();
+                    webResponse.Close();
 
                 }               
                 #endregion
@@ -664,7 +673,7 @@ namespace Log
                 {
                     foreach (XmlElement childElement in element)
                     {
-                        if (element.SelectSingleNode("//Url").InnerText != updateList)
+                        if (childElement.Name == "Url" && childElement.InnerText != updateList)
                         {
                             XmlNode newElem = xmlDoc.CreateElement("Url");
                             newElem.InnerText = updateList;
@@ -955,13 +964,14 @@ namespace Log
                 }
 
                 IPEndPoint ipEndPoint = new IPEndPoint(addresses[0], 123);
-                Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-            
-                socket.Connect(ipEndPoint);
-                socket.ReceiveTimeout = 3000;
-                socket.Send(ntpData);
-                socket.Receive(ntpData);
-                socket.Close();
+                using (Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+                {
+                    socket.Connect(ipEndPoint);
+                    socket.ReceiveTimeout = 3000;
+                    socket.Send(ntpData);
+                    socket.Receive(ntpData);
+                    socket.Close();
+                }
 
                 ulong intPart = BitConverter.ToUInt32(ntpData, 40); //Transmit Timestamp coarse (），一个无符号秒数表示自1900年1月1日零时。
                 ulong fractPart = BitConverter.ToUInt32(ntpData, 44); //Transmit Timestamp fine 精细
@@ -1098,19 +1108,21 @@ namespace Log
             try
             {
                 PosCommons.Database.DataBase DB = new PosCommons.Database.DataBase();
-                SqlConnection conn = DB.GetSqlConnection();
-                SqlTransaction tran = conn.BeginTransaction();
-                string sql = "DELETE FROM SYNC_SCHEDULE ";
-                int count = DB.updateData(sql, null, conn, tran);
-                tran.Commit();
-                if (count > 0)
-                {                                  
-                    //开启线程 
-                    new Thread(
-                    () => 
-                    {
-                        syncData();
-                    }).Start();
+                using (SqlConnection conn = DB.GetSqlConnection())
+                using (SqlTransaction tran = conn.BeginTransaction())
+                {
+                    string sql = "DELETE FROM SYNC_SCHEDULE ";
+                    int count = DB.updateData(sql, null, conn, tran);
+                    tran.Commit();
+                    if (count > 0)
+                    {                                  
+                        //开启线程，同步在界面线程上进行
+                        new Thread(
+                        () => 
+                        {
+                            this.Invoke(new Action(syncData));
+                        }).Start();
+                    }
                 }
             }
             catch (Exception se)
@@ -1171,6 +1183,21 @@ namespace Log
                 {
                     Alert("同步程序未运行", PosCommons.UI.Form_Alert.enmType.Error);
                     
+                    soundButton1.Enabled = true;
+                    soundButton3.Enabled = true;
+                    soundButton6.Enabled = true;
+                    soundButton8.Enabled = true;
+                    soundButton7.Enabled = true;
+                    soundButton9.Enabled = true;
+                    soundButton10.Enabled = true;
+                    soundButton11.Enabled = true;
+                    soundButton4.Enabled = true;
+                    soundButton13.Enabled = true;
+                    soundButton14.Enabled = true;
+                    soundButton15.Enabled = true;
+                    soundButton16.Enabled = true;
+                    soundButton17.Enabled = true;
+                    soundButton18.Enabled = true;
                     return;
                 }
             }    
@@ -1228,6 +1255,7 @@ namespace Log
                 soundButton6.Enabled = true;
                 soundButton8.Enabled = true;
                 soundButton7.Enabled = true;
+                soundButton10.Enabled = true;
                 soundButton11.Enabled = true;
                 soundButton9.Enabled = true;
                 soundButton4.Enabled = true;
@@ -1252,6 +1280,7 @@ namespace Log
                 soundButton8.Enabled = true;
                 soundButton7.Enabled = true;
                 soundButton9.Enabled = true;
+                soundButton10.Enabled = true;
                 soundButton11.Enabled = true;
                 soundButton4.Enabled = true;
                 soundButton13.Enabled = true;
@@ -1893,6 +1922,21 @@ namespace Log
             catch (Exception se)
             {
                 logger.Error("查看debug日志:"+se.Message + "获取导致当前异常的示例：" + (se.InnerException==null?"":se.InnerException.ToString()));              
+                soundButton8.Enabled = true;
+                soundButton1.Enabled = true;
+                soundButton3.Enabled = true;
+                soundButton7.Enabled = true;
+                soundButton9.Enabled = true;
+                soundButton6.Enabled = true;
+                soundButton10.Enabled = true;
+                soundButton11.Enabled = true;
+                soundButton4.Enabled = true;
+                soundButton13.Enabled = true;
+                soundButton14.Enabled = true;
+                soundButton15.Enabled = true;
+                soundButton16.Enabled = true;
+                soundButton17.Enabled = true;
+                soundButton18.Enabled = true;
             }
             finally
             {
@@ -1978,6 +2022,21 @@ namespace Log
             catch (Exception se)
             {
                 logger.Error("查看error日志:"+se.Message + "获取导致当前异常的示例：" + (se.InnerException==null?"":se.InnerException.ToString()));              
+                soundButton8.Enabled = true;
+                soundButton1.Enabled = true;
+                soundButton3.Enabled = true;
+                soundButton7.Enabled = true;
+                soundButton9.Enabled = true;
+                soundButton6.Enabled = true;
+                soundButton10.Enabled = true;
+                soundButton11.Enabled = true;
+                soundButton4.Enabled = true;
+                soundButton13.Enabled = true;
+                soundButton14.Enabled = true;
+                soundButton15.Enabled = true;
+                soundButton16.Enabled = true;
+                soundButton17.Enabled = true;
+                soundButton18.Enabled = true;
             }
             finally
             {

@@ -14,7 +14,8 @@ namespace Tests
         [InlineData("S001", 5, 5)]
         [InlineData("S001", 0, 0)]
         [InlineData("NO_STORE", 5, 10)]
-        public void CleanRemovesSyncedRowsOlderThanTheStoresSaveDays(string storeId, int posSaveDays, int effectiveDays)
+        [InlineData("S001", 99999999999, 10)] // 读保留天数的查询失败：按缺省的 10 天
+        public void CleanRemovesSyncedRowsOlderThanTheStoresSaveDays(string storeId, long posSaveDays, int effectiveDays)
         {
             DbServer.Login(storeId);
             DbServer.Exec("UPDATE PRODUCT_STORE SET POS_SAVE_DAYS = " + posSaveDays + " WHERE PRODUCT_STORE_ID = 'S001'");
@@ -46,6 +47,7 @@ namespace Tests
                 Assert.Contains("历史数据清理成功，系统响应更快了！", Ui.Alerts());
                 Assert.True(Ui.Find<SoundButton>(win, "soundButton3").Enabled);
             });
+            DbServer.Exec("UPDATE PRODUCT_STORE SET POS_SAVE_DAYS = 10 WHERE PRODUCT_STORE_ID = 'S001'");
 
             foreach (string table in Tables)
             {

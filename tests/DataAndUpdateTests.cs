@@ -36,8 +36,12 @@ namespace Tests
                 Ui.Run(() =>
                 {
                     Log.operationWin win = Ui.OpenMaintenanceWindow();
+                    // 同步在界面线程上进行：按钮由界面线程恢复
+                    int uiThread = Thread.CurrentThread.ManagedThreadId, enabledOn = 0;
+                    Ui.Find<SoundButton>(win, "soundButton9").EnabledChanged += (s, e) => enabledOn = Thread.CurrentThread.ManagedThreadId;
                     Ui.Click(Ui.Find<SoundButton>(win, "soundButton9"));
                     Assert.True(Ui.WaitFor(() => Ui.Find<SoundButton>(win, "soundButton9").Enabled));
+                    Assert.Equal(uiThread, enabledOn);
                     Assert.Null(Ui.OpenForm<Log.WForm>());
                 });
             }
@@ -50,12 +54,20 @@ namespace Tests
         }
 
         [Fact]
-        public void DownloadAsksToStartPosSyncWhenItIsNotRunning()
+        public void DownloadWarnsWhenPosSyncIsMissingAndAsksToStartItWhenItIsNotRunning()
         {
             // 代码按 BaseDirectory + "PosSync\\PosSync.exe" 找同步程序；xunit 的 AppDomain 的 BaseDirectory 没有结尾的 '/'，
-            // 这里让该路径同样指向输出目录中的 PosSync
+            // 这里让该路径同样指向输出目录中的 PosSync（先没有它）
             string link = (AppDomain.CurrentDomain.BaseDirectory + "PosSync").Replace("//", "/");
-            if (!Directory.Exists(link)) Ui.Shell("ln -s '" + Path.GetFullPath("PosSync") + "' '" + link + "'");
+            Ui.Shell("rm -f '" + link + "'");
+            Ui.Run(() =>
+            {
+                Log.operationWin win = Ui.OpenMaintenanceWindow();
+                Ui.Click(Ui.Find<SoundButton>(win, "soundButton9"));
+                Assert.Equal(new[] { "同步程序未运行" }, Ui.Alerts());
+                Assert.True(Ui.Find<SoundButton>(win, "soundButton4").Enabled);
+            });
+            Ui.Shell("ln -s '" + Path.GetFullPath("PosSync") + "' '" + link + "'");
             Ui.Run(() =>
             {
                 Log.operationWin win = Ui.OpenMaintenanceWindow();
@@ -100,6 +112,10 @@ namespace Tests
             {
                 DbServer.Exec("UPDATE SYSTEM_PARAMETER SET PARAM_VALUE = 'http://127.0.0.1:18080/' WHERE PARAM_NAME = 'UPDATE_LIST'");
                 Ui.Shell("rmdir 'D:\\BridaVik'");
+                // Updater 的其他配置留下；上次失败留下的更长的文件被整个替换
+                File.WriteAllText("UpdateList.xml", list.Replace("<Url>", "<Version>1.0</Version><Url>"));
+                Directory.CreateDirectory("AutoUpdate");
+                File.WriteAllText("AutoUpdate/AutoUpdate.exe", new string('x', 4096));
                 try
                 {
                     Ui.Run(() =>
@@ -112,6 +128,7 @@ namespace Tests
                     XmlDocument xml = new XmlDocument();
                     xml.Load("UpdateList.xml");
                     Assert.Equal("http://127.0.0.1:18080/", xml.SelectSingleNode("//Url").InnerText);
+                    Assert.Equal("1.0", xml.SelectSingleNode("//Version").InnerText);
                     Ui.Shell("mkdir -p 'D:\\BridaVik'");
                     // 窗口不显示（没有窗口句柄）：替换文件之后关闭 POS 程序的 Invoke 失败，测试进程不被结束
                     Ui.Run(() => Ui.Click(Ui.Find<SoundButton>(new Log.operationWin(new PosCommons.Moudule.BaseMainForm()), "soundButton6")));

@@ -115,6 +115,23 @@ namespace Tests
         }
 
         [Fact]
+        public void DebugLogViewerEnablesTheButtonsWhenTheLogCannotBeRead()
+        {
+            LogManager.Flush();
+            string debugLog = "Logs/pos_dalmedex_Debug_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log";
+            using (new FileStream(debugLog, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None))
+            {
+                Ui.Run(() =>
+                {
+                    Log.operationWin win = Ui.OpenMaintenanceWindow();
+                    Ui.Click(Button(win, "soundButton15"));
+                    Assert.Null(Ui.OpenForm<log.LogForm>());
+                    Assert.True(Button(win, "soundButton4").Enabled);
+                });
+            }
+        }
+
+        [Fact]
         public void PaymentLogViewerWarnsWhenMissingAndRemovesALogOverThreeMegabytes()
         {
             Directory.CreateDirectory("DLLS");
