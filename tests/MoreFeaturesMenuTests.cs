@@ -14,10 +14,12 @@ namespace Tests
             return tp.Controls.OfType<SimpleButton>().OrderBy(b => tp.GetRow(b)).ThenBy(b => tp.GetColumn(b)).Select(b => b.Name).ToArray();
         }
 
-        [Fact]
-        public void MenuButtonsOfTheRoleFillTheFourPanelsInSortOrder()
+        [Theory]
+        [InlineData("S001")]
+        [InlineData("NO_STORE")]
+        public void MenuButtonsOfTheRoleFillTheFourPanelsInSortOrder(string storeId)
         {
-            DbServer.Login();
+            DbServer.Login(storeId);
             Ui.Run(() =>
             {
                 Log.MoreFeatures form = new Log.MoreFeatures();
@@ -30,6 +32,23 @@ namespace Tests
                 Assert.Equal(cells.Count, cells.Distinct().Count());
                 Assert.Equal(new[] { "btn_notice", "btn_log", "btn_Image" }, Buttons(form, "tlpOther"));
                 Assert.Equal("系统维护", Ui.Find<SimpleButton>(form, "btn_log").Text);
+            });
+        }
+
+        [Fact]
+        public void RoleWithMoreMenusThanCellsGetsTheFirstTen()
+        {
+            for (int i = 11; i >= 1; i--)
+            {
+                DbServer.Exec("INSERT INTO MENU_POS (MENU_ID, MENU_NAME, PARENT_MENU_ID, MENU_LEVEL, MENU_SORT) VALUES ('m" + i + "', '菜单" + i + "', '4', '2', " + i + ")");
+                DbServer.Exec("INSERT INTO MENU_ROLE (ROLE_TYPE_ID, MENU_ID, IS_VISBLE) VALUES ('MANY', 'm" + i + "', 'Y')");
+            }
+            DbServer.Login("S001", "MANY");
+            Ui.Run(() =>
+            {
+                Log.MoreFeatures form = new Log.MoreFeatures();
+                form.Show();
+                Assert.Equal(Enumerable.Range(1, 10).Select(i => "m" + i).ToArray(), Buttons(form, "tlpOther"));
             });
         }
 

@@ -387,6 +387,7 @@ namespace Log
                         byte[] buffer = Encoding.UTF8.GetBytes(data);
                         int timeout = 120;
                         PingReply reply = myPing.Send(ipa.ToString(), timeout, buffer, options);
+                        myPing.Dispose();
                         string result = reply.Status.ToString();
                         if (result == "Success")
                         {
@@ -417,7 +418,7 @@ namespace Log
                 DateTime endDate = new DateTime();
                 ReturnBaseModel result = DbBLL.getPostingData(UserLoginModel.PRODUCT_STORE_ID, ref endDate);
                 if (!result.flag.Equals("S")){
-                    NewMessageDialog.showDialog("提示信息", NewMessageDialog.MessageDialogStyle.OneBtnOneInput, result.msg);
+                    NewMessageDialog.showDialog("提示信息", NewMessageDialog.MessageDialogStyle.OnlyOkBtn, result.msg);
                     return false;
                 }
                 DateTime sysTimes;
@@ -447,7 +448,7 @@ namespace Log
 
             DataBase d = new DataBase();
             string userTypeId = UserLoginModel.ROLE_TYPE_ID;
-            string sql = @"SELECT TOP 29 mr.IS_VISBLE,mp.MENU_ID,mp.MENU_NAME,mp.MENU_LEVEL,mp.MENU_SORT,mp.MENU_PIC,mp.MENU_SHORTCUTS,mp.MENU_CLASS,mp.MENU_DLL,mp.MENU_METHOD FROM MENU_ROLE mr, MENU_POS mp WHERE mr.MENU_ID = mp.MENU_ID AND mr.IS_VISBLE = 'Y' AND mp.PARENT_MENU_ID = '" + parId+"' AND mr.ROLE_TYPE_ID = '" + userTypeId +"'  AND mp.MENU_LEVEL='2'  ORDER BY mp.MENU_SORT";
+            string sql = @"SELECT TOP 10 mr.IS_VISBLE,mp.MENU_ID,mp.MENU_NAME,mp.MENU_LEVEL,mp.MENU_SORT,mp.MENU_PIC,mp.MENU_SHORTCUTS,mp.MENU_CLASS,mp.MENU_DLL,mp.MENU_METHOD FROM MENU_ROLE mr, MENU_POS mp WHERE mr.MENU_ID = mp.MENU_ID AND mr.IS_VISBLE = 'Y' AND mp.PARENT_MENU_ID = '" + parId+"' AND mr.ROLE_TYPE_ID = '" + userTypeId +"'  AND mp.MENU_LEVEL='2'  ORDER BY mp.MENU_SORT";
             menuList = d.getModelList<MenuModel>(sql);
 
             log.Configuration con = new log.Configuration();
@@ -620,7 +621,7 @@ namespace Log
 
         public string getPosDelayTime()
         {
-            String posDelayTime = "";
+            String posDelayTime = "0";
             try
             {
                 DataBase database = new DataBase();
