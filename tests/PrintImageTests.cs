@@ -81,6 +81,21 @@ namespace Tests
         }
 
         [Fact]
+        public void OpensWhenTheImageFolderIsMissingAndCreatesIt()
+        {
+            Ui.Shell("mv 'D:\\ZyPos\\img\\Print' Print.link");
+            try
+            {
+                Ui.Run(() => Assert.False(Ui.Find<SoundButton>(Open(), "printBtn").Enabled));
+                Assert.True(Directory.Exists("D:\\ZyPos\\img\\Print"));
+            }
+            finally
+            {
+                Ui.Shell("rm -rf 'D:\\ZyPos\\img\\Print'; mv Print.link 'D:\\ZyPos\\img\\Print'");
+            }
+        }
+
+        [Fact]
         public void PrintSendsEachCopyAsEscRasterFollowedByTheCut()
         {
             AddImage("a.png", 40);

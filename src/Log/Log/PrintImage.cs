@@ -21,7 +21,7 @@ namespace Log
         public string imagePath = "";
         private float x;
         private float y;
-        string[] path = System.IO.Directory.GetFiles("D:\\ZyPos\\img\\Print");
+        string[] path;
         int i = 0;
         /// <summary>
         /// 打印设备类型
@@ -145,9 +145,10 @@ namespace Log
                 {
                     System.IO.Directory.CreateDirectory(sourcePath);
                 }
+                path = System.IO.Directory.GetFiles(sourcePath);
                 if (path != null && path.Length > 0)
                 {
-                    pictureBoxShow.Image = System.Drawing.Image.FromFile(path[0]);
+                    using (Image img = System.Drawing.Image.FromFile(path[0])) pictureBoxShow.Image = new System.Drawing.Bitmap(img);
                     imagePath = path[0].ToString();
                 }
                 else
@@ -173,7 +174,9 @@ namespace Log
                     {
                         i = path.Length - 1;
                     }
-                    pictureBoxShow.Image = System.Drawing.Image.FromFile(path[i]);
+                    Image old = pictureBoxShow.Image;
+                    using (Image img = System.Drawing.Image.FromFile(path[i])) pictureBoxShow.Image = new System.Drawing.Bitmap(img);
+                    if (old != null) old.Dispose();
                     imagePath = path[i].ToString();
                 }
                 else
@@ -201,7 +204,9 @@ namespace Log
                     {
                         i = 0;
                     }
-                    pictureBoxShow.Image = System.Drawing.Image.FromFile(path[i]);
+                    Image old = pictureBoxShow.Image;
+                    using (Image img = System.Drawing.Image.FromFile(path[i])) pictureBoxShow.Image = new System.Drawing.Bitmap(img);
+                    if (old != null) old.Dispose();
                     imagePath = path[i].ToString();
                 }
                 else
@@ -299,6 +304,8 @@ namespace Log
             var bmp = new System.Drawing.Bitmap(img);
             bmp.SetResolution(img.HorizontalResolution, img.VerticalResolution);
             var image24bpp = Convert32bppTo24bpp(bmp);
+            img.Dispose();
+            bmp.Dispose();
             return image24bpp;
         }
 
@@ -335,7 +342,7 @@ namespace Log
             int height = img.Height;
 
             System.Drawing.Imaging.BitmapData srcBmpData = img.LockBits(new System.Drawing.Rectangle(0, 0, width, height),
-                        System.Drawing.Imaging.ImageLockMode.WriteOnly, img.PixelFormat);
+                        System.Drawing.Imaging.ImageLockMode.ReadOnly, img.PixelFormat);
             int stride = srcBmpData.Stride; //扫描线的宽度
 
             int offset = stride - width * 3; //显示宽度与扫描线宽度的间隙
@@ -423,6 +430,7 @@ namespace Log
                     {
                         MessageBox.Show("【" + cbCommandType.Text + "】图片指令暂未实现！");
                     }
+                    img.Dispose();
 
                 }
             }
@@ -464,6 +472,7 @@ namespace Log
                     }
                     ImageSdk.dual_command_convert_print_net(pStringBuf, iCmdLen, cbBrand.Text, cbModel.Text, cbCommandType.Text, tmpIp, tmpPort);
                 }
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pStringBuf);
             }
             catch (Exception ex)
             {
@@ -587,7 +596,9 @@ namespace Log
                 string url = "D:\\ZyPos\\img\\Print\\" + fileName;
                 if (System.IO.File.Exists(url))
                 {
-                    pictureBoxShow.Image = Image.FromFile(url);
+                    Image old = pictureBoxShow.Image;
+                    using (Image img = Image.FromFile(url)) pictureBoxShow.Image = new Bitmap(img);
+                    if (old != null) old.Dispose();
                     imagePath = url;
                 }
                 string[] pathTemp = System.IO.Directory.GetFiles("D:\\ZyPos\\img\\Print");

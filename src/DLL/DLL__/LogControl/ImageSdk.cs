@@ -184,12 +184,12 @@ namespace Log
 
         //16进制USBStr转asicc
         [DllImport("kymasf_sdk.dll", EntryPoint = "convert_hex_asicc")]
-        public static extern int convert_hex_asicc(String inStr, String outStr);
+        public static extern int convert_hex_asicc(String inStr, System.Text.StringBuilder outStr);
 
         //asicc转16进制USBStr
 
         [DllImport("kymasf_sdk.dll", EntryPoint = "convert_asicc_hex")]
-        public static extern string convert_asicc_hex(String inStr, String outStr);
+        public static extern IntPtr convert_asicc_hex(String inStr, System.Text.StringBuilder outStr);
 
 
         //function:将16进制串直接打印
@@ -223,6 +223,8 @@ namespace Log
             Image imgPhoto = Image.FromFile(path);
             Bitmap bmp = new Bitmap(imgPhoto);
             Bitmap  _bmp =  ImageSdk.Convert32bppTo24bpp(bmp);
+            imgPhoto.Dispose();
+            bmp.Dispose();
             return _bmp;
         }
 
@@ -262,7 +264,7 @@ namespace Log
             int nW = img.Width;
             int nH = img.Height;
 
-            BitmapData bdata = img.LockBits(new System.Drawing.Rectangle(0, 0, nW, nH), ImageLockMode.WriteOnly, img.PixelFormat);
+            BitmapData bdata = img.LockBits(new System.Drawing.Rectangle(0, 0, nW, nH), ImageLockMode.ReadOnly, img.PixelFormat);
             int stride = bdata.Stride;
             int n = stride - nW*4;
             byte[] destination = new byte[nH*nW*4];
