@@ -62,6 +62,10 @@ namespace Tests
             Assert.Equal("支付失败：订单未支付", pay.myPayRep.reqDescribe.Trim());
             Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), pay.myPayRep.tradeDate);
             Assert.Equal("000000001234", pay.myPayRep.originalAmount);
+
+            // 京东：平台标志 B
+            pay.payment("1", "PAY3", "ORDER3", "", "", "280000000000000001", false, true, "11");
+            Assert.Equal("B".PadRight(12), Field(LastRequest(), 281, 12));
         }
 
         [Fact]
@@ -132,6 +136,7 @@ namespace Tests
                 Ui.Click(Ui.Find<SimpleButton>(form, "simpleButtonOK"));
                 Assert.Contains(alert, Ui.Alerts());
                 Assert.Null(Ui.OpenForm<Log.TestPayment>());
+                Assert.Equal(System.Windows.Forms.DialogResult.None, form.DialogResult);
             });
         }
     }

@@ -103,13 +103,13 @@ namespace Log
                     return;
                 }
 
-                this.DialogResult = DialogResult.OK;
-
                 if (Convert.ToDouble(textBox_payAmount.Text) > Convert.ToDouble(labelText_stillPay.Text))
                 {
                     Alert("移动支付金额不能超过仍需支付金额！", Form_Alert.enmType.Notice);
                     return;
                 }
+
+                this.DialogResult = DialogResult.OK;
                 TestPayment test = new TestPayment();
                 test.label_pay.Text = "移动支付测试";
                 test.amountStr = textBox_payAmount.Text;
@@ -129,6 +129,7 @@ namespace Log
             catch (Exception ex)
             {
                 logger.Error("TestPayMethod simpleButtonOK_Click:" + ex.Message + "获取导致当前异常的示例：" + ex.InnerException);
+                Alert("系统异常,请稍后再试！", Form_Alert.enmType.Notice);
             }
         }
 
@@ -150,7 +151,7 @@ namespace Log
         {
             if (this.payMethodTypeId == "PREFERENT_PAY")
             {
-                if (Convert.ToDecimal(this.textBox_payAmount.Text) > this.preferentialRange)
+                if (this.textBox_payAmount.Text != "" && Convert.ToDecimal(this.textBox_payAmount.Text) > this.preferentialRange)
                 {
                     Alert("优惠金额不能超过"+this.preferentialRange+"!", Form_Alert.enmType.Notice);
                 }

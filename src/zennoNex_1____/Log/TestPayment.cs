@@ -66,6 +66,7 @@ namespace Log
             catch (Exception ex)
             {
                 logger.Error("TestPayment simpleButtonOK_Click:" + ex.Message + "获取导致当前异常的示例：" + ex.InnerException);
+                Alert("系统异常,请稍后再试！", Form_Alert.enmType.Error);
             }
         }
 

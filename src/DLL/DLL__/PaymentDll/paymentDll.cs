@@ -178,7 +178,7 @@ namespace PaymentDll
                 {
                     MyPayReq.originalAmount = getJointStr(1, "Q", 12);
                 }
-               else
+               else if (!isJD)
                 {
                     MyPayReq.originalAmount = getJointStr(1, "A", 12);
                 }
@@ -594,7 +594,7 @@ namespace PaymentDll
                 }
                 else
                 {
-                    CouponPayReq.isUpload = this.getJointStr(1, "", 1);
+                    CouponPayReq.isUpload = this.getJointStr(0, "", 1);
                 }
            
             #endregion
