@@ -780,6 +780,21 @@ namespace Log
             catch (Exception se)
             {
                 logger.Error("DNS清理功能:"+se.Message + "获取导致当前异常的示例：" + (se.InnerException==null?"":se.InnerException.ToString()));        
+                soundButton6.Enabled = true;
+                soundButton1.Enabled = true;
+                soundButton3.Enabled = true;
+                soundButton7.Enabled = true;
+                soundButton8.Enabled = true;
+                soundButton9.Enabled = true;
+                soundButton10.Enabled = true;
+                soundButton11.Enabled = true;
+                soundButton4.Enabled = true;
+                soundButton13.Enabled = true;
+                soundButton14.Enabled = true;
+                soundButton15.Enabled = true;
+                soundButton16.Enabled = true;
+                soundButton17.Enabled = true;
+                soundButton18.Enabled = true;
             }
 
         }

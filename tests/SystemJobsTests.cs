@@ -99,6 +99,18 @@ namespace Tests
         }
 
         [Fact]
+        public void DnsRepairThatCannotRunItsBatchLeavesTheWindowUsable()
+        {
+            // netsh 与 .bat 只有 Windows 才有：这里的作业按代码本身的 catch 失败
+            Ui.Run(() =>
+            {
+                Log.operationWin win = Ui.OpenMaintenanceWindow();
+                Ui.Click(Button(win, "soundButton7"));
+                Assert.True(Button(win, "soundButton4").Enabled);
+            });
+        }
+
+        [Fact]
         public void InfoLogViewerShowsTodaysLogAndClosingEnablesTheButtons()
         {
             LogManager.GetLogger("SystemJobsTests").Info("日志查看测试标记");
