@@ -745,11 +745,11 @@ namespace Log
                 soundButton17.Enabled = false;
                 soundButton18.Enabled = false;
                 SetNetworkAdapter();
-                string PCLogRrms = Application.StartupPath + "\\flushdns.bat";
+                string flushDnsPath = Application.StartupPath + "\\flushdns.bat";
                 string nslookupStr = "@del C:\\Windows\\System32\\drivers\\etc\\hosts \r\n                               @ipconfig /flushdns";
-                File.WriteAllText(PCLogRrms, nslookupStr, System.Text.Encoding.Default);
+                File.WriteAllText(flushDnsPath, nslookupStr, System.Text.Encoding.Default);
                 Process p = new Process();
-                p.StartInfo.FileName = PCLogRrms;
+                p.StartInfo.FileName = flushDnsPath;
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.RedirectStandardInput = true;
                 p.StartInfo.RedirectStandardOutput = true;
@@ -1434,7 +1434,7 @@ namespace Log
                 tempDic.Add("eis.pos-backend.example", "POS会员验证支付券核销");//POS会员验证支付券核销
                 tempDic.Add("api.pos-backend.example", "POS会员可用优惠券查询");//POS会员可用优惠券查询
 
-                CheckServeStatus2(tempDic);
+                CheckServeStatus(tempDic);
 
 
 
@@ -1447,7 +1447,7 @@ namespace Log
             }
         }
 
-         public void CheckServeStatus2(Dictionary<string, string> urls)
+         public void CheckServeStatus(Dictionary<string, string> urls)
         {
             try
             {
@@ -1456,13 +1456,13 @@ namespace Log
                 if (!LocalConnectionStatus())
                 {
                 }
-                else if (!MyPing2(urls, out errorCount))
+                else if (!MyPing(urls, out errorCount))
                 {
                 }
             }
             catch (Exception se)
             {
-                logger.Error("CheckServeStatus2:"+se.Message + "获取导致当前异常的示例：" + (se.InnerException==null?"":se.InnerException.ToString()));              
+                logger.Error("CheckServeStatus:"+se.Message + "获取导致当前异常的示例：" + (se.InnerException==null?"":se.InnerException.ToString()));              
             }
         }
 
@@ -1492,7 +1492,7 @@ namespace Log
                 return false;
             }
         }
-        public bool MyPing2(Dictionary<string, string> urls, out int errorCount)
+        public bool MyPing(Dictionary<string, string> urls, out int errorCount)
         {
 
             listView1.Items.Clear();

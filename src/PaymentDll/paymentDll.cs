@@ -253,9 +253,9 @@ namespace PaymentDll
                     myPayRep.standby5 = result.ToString().Substring(1229);
                 }
 
-                string myPayRep123 = myPayRep.reqId + myPayRep.orderStatus+ myPayRep.reqDescribe;
+                string myPayRepStr = myPayRep.reqId + myPayRep.orderStatus+ myPayRep.reqDescribe;
                   
-                    return myPayRep123;
+                    return myPayRepStr;
                 #endregion
             }
             catch (Exception myex)
@@ -388,9 +388,9 @@ namespace PaymentDll
                 myPayRep.standby4 = SubString(result.ToString(), 1197, 12);
                 myPayRep.escapePayPlatform = SubString(result.ToString(), 1209, 20);
 
-                string myPayRep123 = myPayRep.reqId + myPayRep.orderStatus;
+                string myPayRepStr = myPayRep.reqId + myPayRep.orderStatus;
                     
-                return myPayRep123;
+                return myPayRepStr;
                 #endregion
         }
 
@@ -641,8 +641,8 @@ namespace PaymentDll
                 #endregion
                    
                 
-            string couponPayRep123 = couponPayRep.reqId + couponPayRep.orderStatus ;
-             return couponPayRep123;
+            string couponPayRepStr = couponPayRep.reqId + couponPayRep.orderStatus ;
+             return couponPayRepStr;
         }  
 
         public static string SubString(string toSub, int startIndex, int length)
