@@ -298,8 +298,6 @@ namespace Log
                 Console.WriteLine("file not exist");
                 return null;
             }
-            var curBmpFileName = System.IO.Path.GetFileName(path);
-            var fileName = System.IO.Path.GetFileName(path);
             var img = System.Drawing.Image.FromFile(path);
             var bmp = new System.Drawing.Bitmap(img);
             bmp.SetResolution(img.HorizontalResolution, img.VerticalResolution);
@@ -583,7 +581,6 @@ namespace Log
         /// <returns></returns>
         public string updateZyStoreLink(string productStoreId, string versionNew, string fileName)
         {
-            ReturnBaseModel obj = new ReturnBaseModel();
             try
             {
                 System.Text.StringBuilder sqlBuider = new System.Text.StringBuilder();
@@ -601,8 +598,7 @@ namespace Log
                     if (old != null) old.Dispose();
                     imagePath = url;
                 }
-                string[] pathTemp = System.IO.Directory.GetFiles("D:\\ZyPos\\img\\Print");
-                path = pathTemp;
+                path = System.IO.Directory.GetFiles("D:\\ZyPos\\img\\Print");
                 printBtn.Enabled = true;
                 return "200";
             }
