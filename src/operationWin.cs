@@ -52,7 +52,7 @@ namespace Log
 
 
         private PosCommons.Moudule.BaseMainForm form = null;
-        private string resultCoupon = string.Empty;
+        private string updateResult = string.Empty;
 
         public int posSaveDays = 0;
 
@@ -615,7 +615,7 @@ namespace Log
                         source.CopyTo(appPath);
                         sourceXml.CopyTo(listPath);
                         Directory.Delete(saveFilePath, true);
-                        resultCoupon = "success";
+                        updateResult = "success";
                         this.Invoke(new Action(() =>
                         {
                             Alert("更新成功，即将关闭pos程序,请重新登录！", PosCommons.UI.Form_Alert.enmType.Success);
