@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using NLog;
 using DevExpress.XtraEditors;
 using PosCommons.Moudule;
-using PosCommons.Model;
 using UserModel = PosCommons.Model.UserModel;
 using PosCommons.Database;
 using PosCommons.UI;
